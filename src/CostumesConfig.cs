@@ -37,13 +37,13 @@ namespace Undying.Costumes
 		/// Entries still holding the retired id resolve to its replacement; every other id passes
 		/// through unchanged.
 		/// </summary>
-		private static UInt32 MapDLCId(UInt32 newId)
+		private static UInt32 MapDLCId(UInt32 dlcId)
 		{
-			if (newId == dlcID_Steam_Custom_Old)
+			if (dlcId == dlcID_Steam_Custom_Old)
 			{
 				return dlcID_Steam_Custom_New;
 			}
-			return newId;
+			return dlcId;
 		}
 	}
 
