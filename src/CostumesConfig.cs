@@ -26,8 +26,7 @@ namespace Undying.Costumes
 		{
 			if (UInt32.TryParse(DLCIds.GetDlcId(CosPlatform.Steam), out UInt32 appId))
 			{
-				appId = MapDLCId(appId);
-				return appId;
+				return MapDLCId(appId);
 			}
 			return 0;
 		}
