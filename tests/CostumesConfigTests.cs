@@ -50,7 +50,7 @@ namespace Undying.Costumes.Tests
 		public void GetDLCIdParsesAndMapsSteamId()
 		{
 			Assert.Equal(42u, Costume("{'platform':0,'dlcId':'42'}").GetDLCId());
-			Assert.Equal(CostumeInfo.dlcID_Steam_Custom_New, Costume("{'platform':0,'dlcId':'1849330'}").GetDLCId());
+			Assert.Equal(1850650u, Costume("{'platform':0,'dlcId':'1849330'}").GetDLCId());
 			Assert.Equal(0u, Costume("{'platform':0,'dlcId':'abc'}").GetDLCId());
 			Assert.Equal(0u, Costume("{'platform':2,'dlcId':'42'}").GetDLCId());
 		}
